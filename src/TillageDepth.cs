@@ -1,0 +1,16 @@
+using Brimeto.Ag.FarmModel.Serialization;
+
+namespace Brimeto.Ag.FarmModel
+{
+    /// <summary>
+    /// TillageDepth
+    /// </summary>
+    public class TillageDepth : Product
+    {
+        /// <summary>
+        /// Creates a new TillageDepth instance.
+        /// </summary>
+        public TillageDepth(string key)
+            : base(key) { }
+    }
+}

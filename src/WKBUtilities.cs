@@ -1,0 +1,158 @@
+using System;
+using System.IO;
+using Brimeto.Ag.FarmModel.Spatial;
+
+namespace Brimeto.Ag.FarmModel
+{
+    /// <summary>
+    /// Utilities for parsing WKB polygons
+    /// </summary>
+    public class WKBUtilities
+    {
+        /// <summary>
+        /// Converts a WKB byte array to a polygon
+        /// </summary>
+        public static IGeometry ParseGeometryByteArray(byte[] geometryBytes)
+        {
+            using (var stream = new MemoryStream(geometryBytes))
+            using (var reader = new BinaryReader(stream))
+            {
+                // The first byte is the type code: 0 point, 1 line, 2 polygon, 3 multipolygon. It
+                // has to match the codes ToByteArray writes.
+                byte geometryType = reader.ReadByte();
+                switch (geometryType)
+                {
+                    case 0: return ReadPoint(reader);
+                    case 1: return ReadLine(reader);
+                    case 2: return ReadPolygon(reader);
+                    case 3: return ReadMultiPolygon(reader);
+                    default: throw new Exception("Unknown type");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Converts an IGeometry to a byte array
+        /// </summary>
+        public static byte[] ToByteArray(IGeometry geometry)
+        {
+            using (var stream = new MemoryStream())
+            using (var writer = new BinaryWriter(stream))
+            {
+                var point = geometry as Point;
+                if (point != null)
+                {
+                    writer.Write((byte)0);
+                    WritePoint(writer, point);
+                }
+                else if (geometry is Line)
+                {
+                    writer.Write((byte)1);
+                    WriteLine(writer, (Line)geometry);
+                }
+                else if (geometry is Polygon)
+                {
+                    writer.Write((byte)2);
+                    WritePolygon(writer, (Polygon)geometry);
+                }
+                else if (geometry is MultiPolygon)
+                {
+                    writer.Write((byte)3);
+                    WriteMultiPolygon(writer, (MultiPolygon)geometry);
+                }
+                // A geometry of any other type produces an empty array, and ParseGeometryByteArray
+                // cannot read that back.
+                return stream.ToArray();
+            }
+        }
+
+        private static void WriteMultiPolygon(BinaryWriter writer, MultiPolygon multiPoly)
+        {
+            writer.Write(multiPoly.Count);
+            foreach (Polygon poly in multiPoly)
+            {
+                WritePolygon(writer, poly);
+            }
+        }
+
+        /// <summary>
+        /// Every ring is written, but ReadPolygon reads only one. A polygon with holes therefore
+        /// does not round-trip, and the bytes that follow are misread.
+        /// </summary>
+        private static void WritePolygon(BinaryWriter writer, Polygon polygon)
+        {
+            // An empty polygon writes nothing, not even a count, so reading it back consumes bytes
+            // that belong to the next value.
+            if (polygon.Count <= 0)
+                return;
+            foreach (Line line in polygon)
+            {
+                WriteLine(writer, line);
+            }
+        }
+
+        private static void WriteLine(BinaryWriter writer, Line line)
+        {
+            writer.Write(line.Count);
+            foreach (Point point in line)
+            {
+                WritePoint(writer, point);
+            }
+        }
+
+        private static void WritePoint(BinaryWriter writer, Point point)
+        {
+            double lon = point.Longitude;
+            double lat = point.Latitude;
+            // A missing altitude is written as 0, so reading it back gives 0, not null.
+            double alt = point.Altitude ?? 0;
+            writer.Write(lon);
+            writer.Write(lat);
+            writer.Write(alt);
+        }
+
+        private static MultiPolygon ReadMultiPolygon(BinaryReader reader)
+        {
+            int polyCount = reader.ReadInt32();
+            var multipoly = new MultiPolygon();
+            for (int i = 0; i < polyCount; i++)
+            {
+                multipoly.Add(ReadPolygon(reader));
+            }
+            return multipoly;
+        }
+
+        private static Polygon ReadPolygon(BinaryReader reader)
+        {
+            return new Polygon
+                   {
+                       ReadLine(reader),
+                   };
+        }
+
+        private static Line ReadLine(BinaryReader reader)
+        {
+            // The count is written as a signed int but read as unsigned. The values agree for any
+            // non-negative count.
+            uint pointCount = reader.ReadUInt32();
+
+            var loop = new Line();
+            for (int i = 0; i < pointCount; i++)
+            {
+                loop.Add(ReadPoint(reader));
+            }
+            return loop;
+
+        }
+
+        private static Point ReadPoint(BinaryReader reader)
+        {
+            // Each point takes 24 bytes: longitude, then latitude, then altitude, as little-endian
+            // doubles.
+            double lon = reader.ReadDouble();
+            double lat = reader.ReadDouble();
+            double alt = reader.ReadDouble();
+            return new Point { Longitude = lon, Latitude = lat, Altitude = alt };
+        }
+    }
+}
