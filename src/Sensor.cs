@@ -1,3 +1,5 @@
+using Brimeto.Ag.FarmModel.Extensions;
+
 namespace Brimeto.Ag.FarmModel
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using Brimeto.Ag.FarmModel.Serialization;
-
 namespace Brimeto.Ag.FarmModel
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Brimeto.Ag.FarmModel.Serialization;
 
 namespace Brimeto.Ag.FarmModel
 {

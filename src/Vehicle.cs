@@ -1,3 +1,5 @@
+using Brimeto.Ag.FarmModel.Repositories;
+
 namespace Brimeto.Ag.FarmModel
 {
     /// <summary>

@@ -1,0 +1,9 @@
+namespace Brimeto.Ag.FarmModel
+{
+    /// <summary>
+    /// Colour legend of a prescription channel
+    /// </summary>
+    public class ColorLegend
+    {
+    }
+}
