@@ -32,12 +32,12 @@ namespace Brimeto.Ag.FarmModel
 
             _hasValues = true;
             _weightTotal += weight;
-            value *= weight;
-            _total += value;
-            _total2 += value * value;
+            _total += value * weight;
+            _total2 += value * value * weight;
             // Weighted mean: values 2 (weight 1) and 4 (weight 3) give (2 + 12) / 4 = 3.5.
             Avg = _total / _weightTotal;
-            StdDev = (double)Math.Sqrt(_total2);
+            // Weighted population deviation around Avg: Σw(x − Avg)² / Σw = Σwx² / Σw − Avg².
+            StdDev = Math.Sqrt(Math.Max(_total2 / _weightTotal - Avg * Avg, 0));
         }
     }
 }

@@ -14,6 +14,9 @@ namespace Brimeto.Ag.FarmModel
         /// </summary>
         public static IGeometry ParseGeometryByteArray(byte[] geometryBytes)
         {
+            // An empty array is what ToByteArray writes for a null geometry.
+            if (geometryBytes.Length == 0)
+                return null;
             using (var stream = new MemoryStream(geometryBytes))
             using (var reader = new BinaryReader(stream))
             {
@@ -60,8 +63,8 @@ namespace Brimeto.Ag.FarmModel
                     writer.Write((byte)3);
                     WriteMultiPolygon(writer, (MultiPolygon)geometry);
                 }
-                // A geometry of any other type produces an empty array, and ParseGeometryByteArray
-                // cannot read that back.
+                // A null geometry, or one of any other type, produces an empty array, which
+                // ParseGeometryByteArray reads back as null.
                 return stream.ToArray();
             }
         }
@@ -76,15 +79,11 @@ namespace Brimeto.Ag.FarmModel
         }
 
         /// <summary>
-        /// Every ring is written, but ReadPolygon reads only one. A polygon with holes therefore
-        /// does not round-trip, and the bytes that follow are misread.
+        /// The ring count, then every ring, so holes round-trip.
         /// </summary>
         private static void WritePolygon(BinaryWriter writer, Polygon polygon)
         {
-            // An empty polygon writes nothing, not even a count, so reading it back consumes bytes
-            // that belong to the next value.
-            if (polygon.Count <= 0)
-                return;
+            writer.Write(polygon.Count);
             foreach (Line line in polygon)
             {
                 WriteLine(writer, line);
@@ -124,10 +123,13 @@ namespace Brimeto.Ag.FarmModel
 
         private static Polygon ReadPolygon(BinaryReader reader)
         {
-            return new Polygon
-                   {
-                       ReadLine(reader),
-                   };
+            int ringCount = reader.ReadInt32();
+            var polygon = new Polygon();
+            for (int i = 0; i < ringCount; i++)
+            {
+                polygon.Add(ReadLine(reader));
+            }
+            return polygon;
         }
 
         private static Line ReadLine(BinaryReader reader)
