@@ -13,7 +13,7 @@ namespace Brimeto.Ag.FarmModel.Tests
             public static string DefaultFolder => "exports";
 
             [DefaultValue(UnitSystem.US)]
-            public new UnitSystem UnitSystem { get; set; }
+            public UnitSystem ExportUnits { get; set; }
 
             [StaticDefaultValue(typeof(ExportSettings), "DefaultFolder")]
             public string Folder { get; set; }
@@ -26,7 +26,7 @@ namespace Brimeto.Ag.FarmModel.Tests
         {
             var settings = new ExportSettings();
 
-            Assert.Equal(UnitSystem.US, settings.UnitSystem);
+            Assert.Equal(UnitSystem.US, settings.ExportUnits);
             Assert.Equal("exports", settings.Folder);
             Assert.Equal(0, settings.Retries);
             Assert.Equal(TimeZoneInfo.Local, settings.DefaultLocalTime);
