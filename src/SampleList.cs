@@ -22,7 +22,7 @@ namespace Brimeto.Ag.FarmModel
         private readonly List<SensorUse> _sensorUse = new List<SensorUse>();
         private readonly List<ISection> _sections = new List<ISection> { null }; // 0 is always null in _sections.
         private readonly List<Marker> _markers = new List<Marker>();
-        private readonly string _filePath = Path.Combine(Settings.TempPath + Guid.NewGuid());
+        private readonly string _filePath = Path.Combine(Settings.TempPath, Guid.NewGuid().ToString());
         private readonly IList<SampleLogMessage> _logMessages = new List<SampleLogMessage>();
 
         private int _count;

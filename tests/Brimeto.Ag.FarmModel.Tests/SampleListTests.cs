@@ -115,6 +115,29 @@ namespace Brimeto.Ag.FarmModel.Tests
         }
 
         [Fact]
+        public void SampleFileIsCreatedInsideTempPathWithoutATrailingSeparatorAndDeletedOnDispose()
+        {
+            var folder = System.IO.Directory.CreateTempSubdirectory("farmtmp").FullName;
+            var tempPath = Settings.TempPath;
+            Settings.TempPath = folder.TrimEnd(System.IO.Path.DirectorySeparatorChar);
+            try
+            {
+                var list = new SampleList();
+                Build.Record(list, Build.Sample(0, null, Build.Value(_area, 1)));
+                Assert.Single(System.IO.Directory.GetFiles(folder));
+
+                list.Dispose();
+
+                Assert.Empty(System.IO.Directory.GetFiles(folder));
+            }
+            finally
+            {
+                Settings.TempPath = tempPath;
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void SampleOverOneHundredThousandSquareMetresIsDroppedWithALogMessage()
         {
             using var list = new SampleList();
