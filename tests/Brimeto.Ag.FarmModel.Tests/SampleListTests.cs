@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using Brimeto.Ag.FarmModel.Spatial;
 using Xunit;
@@ -117,23 +118,23 @@ namespace Brimeto.Ag.FarmModel.Tests
         [Fact]
         public void SampleFileIsCreatedInsideTempPathWithoutATrailingSeparatorAndDeletedOnDispose()
         {
-            var folder = System.IO.Directory.CreateTempSubdirectory("farmtmp").FullName;
+            var folder = Directory.CreateTempSubdirectory("farmtmp").FullName;
             var tempPath = Settings.TempPath;
-            Settings.TempPath = folder.TrimEnd(System.IO.Path.DirectorySeparatorChar);
+            Settings.TempPath = folder.TrimEnd(Path.DirectorySeparatorChar);
             try
             {
                 var list = new SampleList();
                 Build.Record(list, Build.Sample(0, null, Build.Value(_area, 1)));
-                Assert.Single(System.IO.Directory.GetFiles(folder));
+                Assert.Single(Directory.GetFiles(folder));
 
                 list.Dispose();
 
-                Assert.Empty(System.IO.Directory.GetFiles(folder));
+                Assert.Empty(Directory.GetFiles(folder));
             }
             finally
             {
                 Settings.TempPath = tempPath;
-                System.IO.Directory.Delete(folder, true);
+                Directory.Delete(folder, true);
             }
         }
 
