@@ -29,11 +29,11 @@ namespace Brimeto.Ag.FarmModel
             double? moisture = null;
 
             // Only the first value of each sensor type is used; later duplicates are ignored.
-            var areaSample = sample.SampleValues.FirstOrDefault(s => s.SensorUseValue.SensorUse.Sensor.SensorType == SensorType.Area);
-            var widthSample = sample.SampleValues.FirstOrDefault(s => s.SensorUseValue.SensorUse.Sensor.SensorType == SensorType.Width);
-            var distanceSample = sample.SampleValues.FirstOrDefault(s => s.SensorUseValue.SensorUse.Sensor.SensorType == SensorType.Distance);
-            var durationSample = sample.SampleValues.FirstOrDefault(o => o.SensorUseValue.SensorUse.Sensor.SensorType == SensorType.Duration);
-            var moistureSample = sample.SampleValues.FirstOrDefault(o => o.SensorUseValue.SensorUse.Sensor.SensorType == SensorType.GrainMoisture);
+            var areaSample = sample.SampleValues.FirstOrDefault(s => s.SensorUseValue.SensorUse?.Sensor.SensorType == SensorType.Area);
+            var widthSample = sample.SampleValues.FirstOrDefault(s => s.SensorUseValue.SensorUse?.Sensor.SensorType == SensorType.Width);
+            var distanceSample = sample.SampleValues.FirstOrDefault(s => s.SensorUseValue.SensorUse?.Sensor.SensorType == SensorType.Distance);
+            var durationSample = sample.SampleValues.FirstOrDefault(o => o.SensorUseValue.SensorUse?.Sensor.SensorType == SensorType.Duration);
+            var moistureSample = sample.SampleValues.FirstOrDefault(o => o.SensorUseValue.SensorUse?.Sensor.SensorType == SensorType.GrainMoisture);
 
             // If neither sensor channel is available, we will need an estimate of time. Use the time between samples
             // or a minimum of 1 second.

@@ -425,7 +425,7 @@ namespace Brimeto.Ag.FarmModel
             {
                 if (product is Commodity)
                 {
-                    switch (sampleValue.SensorUseValue.SensorUse.Sensor.SensorType)
+                    switch (sampleValue.SensorUseValue.SensorUse?.Sensor.SensorType)
                     {
                         case SensorType.GrainFlow:
                         case SensorType.BulkFlow:
@@ -447,7 +447,7 @@ namespace Brimeto.Ag.FarmModel
                 }
                 else //Generic product
                 {
-                    switch (sampleValue.SensorUseValue.SensorUse.Sensor.Units)
+                    switch (sampleValue.SensorUseValue.SensorUse?.Sensor.Units)
                     {
                         case Units.Kg:
                         case Units.L:

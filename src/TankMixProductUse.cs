@@ -14,6 +14,8 @@ namespace Brimeto.Ag.FarmModel
         {
             // The parameterless constructor leaves Form, Carrier and MixFormat at their defaults.
             Ingredients = new List<TankMixIngredient>();
+            // As for a tank mix, ingredient quantities are per unit of a recipe quantity of 1.
+            RecipeQuantity = 1;
         }
 
         /// <summary>

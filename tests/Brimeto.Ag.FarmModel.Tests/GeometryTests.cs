@@ -26,7 +26,7 @@ namespace Brimeto.Ag.FarmModel.Tests
             var point = (Point)RoundTrip(Build.At(52, 5, 7));
             var line = new Line { Build.At(52, 5), Build.At(52.1, 5.2, 3) };
             var holed = new Polygon { Build.Square(0, 0, 1), Build.Square(0.2, 0.2, 0.1) };
-            var multi = new MultiPolygon { holed, new Polygon { Build.Square(2, 2, 1) } };
+            var multi = new MultiPolygon { holed, new Polygon(), new Polygon { Build.Square(2, 2, 1) } };
 
             Assert.Equal((52.0, 5.0, (double?)7), (point.Latitude, point.Longitude, point.Altitude));
             Assert.Equal(Coordinates(line), Coordinates((Line)RoundTrip(line)));
@@ -34,7 +34,7 @@ namespace Brimeto.Ag.FarmModel.Tests
             Assert.Equal(Coordinates(holed.SelectMany(o => o)), Coordinates(readPolygon.SelectMany(o => o)));
             Assert.Equal(2, readPolygon.Count);
             var readMulti = (MultiPolygon)RoundTrip(multi);
-            Assert.Equal(new[] { 2, 1 }, readMulti.Select(o => o.Count));
+            Assert.Equal(new[] { 2, 0, 1 }, readMulti.Select(o => o.Count));
             Assert.Equal(Coordinates(multi.SelectMany(o => o).SelectMany(o => o)), Coordinates(readMulti.SelectMany(o => o).SelectMany(o => o)));
             Assert.Null(RoundTrip(null));
         }

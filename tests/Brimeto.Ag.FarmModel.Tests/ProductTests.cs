@@ -65,6 +65,7 @@ namespace Brimeto.Ag.FarmModel.Tests
             Assert.Same(water, use.Carrier);
             Assert.Same(ingredient, mix.Ingredients.Single());
             Assert.IsType<ProductUse>(water.CreateProductUse());
+            Assert.Equal(1, new TankMixProductUse().RecipeQuantity);
         }
     }
 }

@@ -70,6 +70,19 @@ namespace Brimeto.Ag.FarmModel.Tests
         }
 
         [Fact]
+        public void AProductValueWithoutASensorUseIsLeftOutOfTheTotals()
+        {
+            var session = AddSession();
+            Build.Record(session.DataSets[0].Samples,
+                Build.Sample(0, null, Build.Value(null, 10, new Commodity("corn")), Build.Value(Build.Use(SensorType.Area), 100)));
+
+            _summary.FinalizeSummary();
+
+            Assert.Equal(0.01, session.AreaHectares.Estimated, 9);
+            Assert.Empty(session.Products);
+        }
+
+        [Fact]
         public void SessionAreaIsTheLargestDataSetNotTheSum()
         {
             var session = AddSession();
