@@ -100,43 +100,37 @@ namespace Brimeto.Ag.FarmModel.Extensions
         /// <param name="geometry">The geometry.</param>
         private static IEnumerable<Point> GetGeometryPoints(IGeometry geometry)
         {
-            if (geometry is Point)
+            if (geometry is Point point)
             {
-                var point = geometry as Point;
                 return new List<Point> { point };
             }
 
-            if (geometry is MultiPoint)
+            if (geometry is MultiPoint multiPoint)
             {
-                var multi = geometry as MultiPoint;
-                return multi;
+                return multiPoint;
             }
 
-            if (geometry is Line)
+            if (geometry is Line line)
             {
-                var line = geometry as Line;
                 return line;
             }
 
-            if (geometry is MultiLine)
+            if (geometry is MultiLine multiLine)
             {
-                var multi = geometry as MultiLine;
                 // Flattens every line of the multi-line into one sequence of points.
-                return multi.SelectMany(o => o);
+                return multiLine.SelectMany(o => o);
             }
 
-            if (geometry is Brimeto.Ag.FarmModel.Spatial.Polygon)
+            if (geometry is Polygon polygon)
             {
-                var polygon = geometry as Brimeto.Ag.FarmModel.Spatial.Polygon;
                 return polygon.SelectMany(o => o);
             }
 
-            if (geometry is MultiPolygon)
+            if (geometry is MultiPolygon multiPolygon)
             {
-                var multi = geometry as MultiPolygon;
                 // A multi-polygon holds polygons, which hold rings, which hold points, so two
                 // flattening steps are needed.
-                return multi.SelectMany(o => o).SelectMany(o => o);
+                return multiPolygon.SelectMany(o => o).SelectMany(o => o);
             }
 
             // Unknown geometry types add nothing rather than throwing.
@@ -147,24 +141,21 @@ namespace Brimeto.Ag.FarmModel.Extensions
         /// Gets all the points for a pattern.
         /// </summary>
         /// <param name="pattern">The pattern.</param>
-        private static IEnumerable<Point> GetPatternPoints(Brimeto.Ag.FarmModel.Guidance.Pattern pattern)
+        private static IEnumerable<Point> GetPatternPoints(Pattern pattern)
         {
-            if (pattern is ABLine)
+            if (pattern is ABLine abLine)
             {
-                var abLine = pattern as ABLine;
                 // A or B may be null here; the IsValid filter in the caller drops them.
                 return new List<Point> { abLine.A, abLine.B };
             }
 
-            if (pattern is Curve)
+            if (pattern is Curve curve)
             {
-                var curve = pattern as Curve;
                 return curve.Points;
             }
 
-            if (pattern is Pivot)
+            if (pattern is Pivot pivot)
             {
-                var pivot = pattern as Pivot;
                 return new List<Point> { pivot.Center, pivot.A, pivot.B };
             }
 
