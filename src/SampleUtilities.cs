@@ -55,14 +55,14 @@ namespace Brimeto.Ag.FarmModel
             }
 
             // If the sample geometry is a polygon or multi-polygon, then calculate the area from it.
-            if (sample.Geometry != null && sample.Geometry is Polygon)
+            if (sample.Geometry is Polygon polygon)
             {
                 // Geometry takes priority over an area sensor value.
-                area = SpatialUtilities.GetArea((Polygon)sample.Geometry);
+                area = SpatialUtilities.GetArea(polygon);
             }
-            else if (sample.Geometry != null && sample.Geometry is MultiPolygon)
+            else if (sample.Geometry is MultiPolygon multiPolygon)
             {
-                area = SpatialUtilities.GetArea((MultiPolygon)sample.Geometry);
+                area = SpatialUtilities.GetArea(multiPolygon);
             }
             else if (areaSample != null)
             {

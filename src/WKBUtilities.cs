@@ -42,26 +42,25 @@ namespace Brimeto.Ag.FarmModel
             using (var stream = new MemoryStream())
             using (var writer = new BinaryWriter(stream))
             {
-                var point = geometry as Point;
-                if (point != null)
+                if (geometry is Point point)
                 {
                     writer.Write((byte)0);
                     WritePoint(writer, point);
                 }
-                else if (geometry is Line)
+                else if (geometry is Line line)
                 {
                     writer.Write((byte)1);
-                    WriteLine(writer, (Line)geometry);
+                    WriteLine(writer, line);
                 }
-                else if (geometry is Polygon)
+                else if (geometry is Polygon polygon)
                 {
                     writer.Write((byte)2);
-                    WritePolygon(writer, (Polygon)geometry);
+                    WritePolygon(writer, polygon);
                 }
-                else if (geometry is MultiPolygon)
+                else if (geometry is MultiPolygon multiPolygon)
                 {
                     writer.Write((byte)3);
-                    WriteMultiPolygon(writer, (MultiPolygon)geometry);
+                    WriteMultiPolygon(writer, multiPolygon);
                 }
                 // A null geometry, or one of any other type, produces an empty array, which
                 // ParseGeometryByteArray reads back as null.
