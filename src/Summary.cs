@@ -210,7 +210,7 @@ namespace Brimeto.Ag.FarmModel
                 ProductUse productUse = session.Products.FirstOrDefault(p => p.Product == product);
                 if (productUse == null)
                 {
-                    productUse = ProductExtensions.CreateProductUse(product);
+                    productUse = product.CreateProductUse();
                     session.Products.Add(productUse);
                 }
 
@@ -221,11 +221,10 @@ namespace Brimeto.Ag.FarmModel
                 // 0.0001 = 2.5 ha.
                 productUse.AreaTotals.Estimated = tuple.Item2 * 0.0001;
 
-                var harvest = productUse as HarvestProductUse;
                 // This is a quantity-weighted moisture average. For example, 100 × 15 plus 300 ×
                 // 20 gives 7500 / 400 = 18.75. A zero quantity is skipped so there is no division
                 // by zero.
-                if (harvest != null && tuple.Item1 > 0)
+                if (productUse is HarvestProductUse harvest && tuple.Item1 > 0)
                     harvest.AverageMoisture.Estimated = tuple.Item3 / tuple.Item1;
             }
 
@@ -307,10 +306,9 @@ namespace Brimeto.Ag.FarmModel
                         sensorUse.SectionUses.Add(sampleValue.Section);
 
                         //also add the parent section to the SectionUse collection if this is a subsection
-                        var sectionUse = sampleValue.Section as SubSection;
-                        if (sectionUse != null)
+                        if (sampleValue.Section is SubSection subSection)
                         {
-                            Section parentSection = sectionUse.Section;
+                            Section parentSection = subSection.Section;
                             if (parentSection != null)
                             {
                                 if (!sensorUse.SectionUses.Contains(parentSection))
@@ -324,16 +322,16 @@ namespace Brimeto.Ag.FarmModel
                 Product product = sampleValue.Product;
                 if (product != null)
                 {
-                    Tuple<double?, double?, double?> areaTuple =
+                    Tuple<double?, double?, double?> sampleValueTotals =
                     GetSampleValueProductTotals(
                         sampleValue,
                         sample.Area,
                         sample.Distance,
                         sample.Duration,
                         sample.Moisture);
-                    double? productValue = areaTuple.Item1;
-                    double? productArea = areaTuple.Item2;
-                    double productQuantityTimesMoisture = areaTuple.Item3 ?? 0;
+                    double? productValue = sampleValueTotals.Item1;
+                    double? productArea = sampleValueTotals.Item2;
+                    double productQuantityTimesMoisture = sampleValueTotals.Item3 ?? 0;
                     // Values from units or sensor types the switch does not handle come back as
                     // null and are left out of the totals.
                     if (productValue != null && productArea != null)
@@ -361,8 +359,7 @@ namespace Brimeto.Ag.FarmModel
             if (task.Type != TaskType.Unknown)
                 return;
 
-            foreach (var sensorUse in task.Sessions.SelectMany(session => session.DataSets, (session, dataset) => new { session, dataset })
-                .SelectMany(a => a.dataset.SensorUses, (a, sensoruse) => sensoruse))
+            foreach (var sensorUse in task.Sessions.SelectMany(session => session.DataSets).SelectMany(dataset => dataset.SensorUses))
             {
                 if (sensorUse.Sensor.SensorType == SensorType.GrainMoisture
                     ||
@@ -392,9 +389,7 @@ namespace Brimeto.Ag.FarmModel
             // type.
             if (task.Type == TaskType.Unknown)
             {
-                IEnumerable<TankMixProductUse> productOperations = task.Sessions.SelectMany(session => session.Products, (session, productUse) => new { session, productUse })
-                    .Where(a => a.productUse is TankMixProductUse)
-                    .Select(a => (TankMixProductUse)a.productUse);
+                IEnumerable<TankMixProductUse> productOperations = task.Sessions.SelectMany(session => session.Products).OfType<TankMixProductUse>();
 
                 if (productOperations.Any(o => o.Form == ProductForm.Solid))
                     task.Type |= TaskType.Spreading;
@@ -503,9 +498,9 @@ namespace Brimeto.Ag.FarmModel
         /// </summary>
         public void Dispose()
         {
-            foreach (var file in Tasks)
+            foreach (var task in Tasks)
             {
-                foreach (var session in file.Sessions)
+                foreach (var session in task.Sessions)
                 {
                     foreach (var ds in session.DataSets)
                     {
