@@ -55,7 +55,7 @@ namespace Brimeto.Ag.FarmModel
         {
             // Only Key is compared, so objects with the same key but different names or properties
             // are equal.
-            return obj is BaseObject && ((BaseObject)obj).Key == Key;
+            return obj is BaseObject other && other.Key == Key;
         }
 
         public override int GetHashCode()

@@ -99,9 +99,8 @@ namespace Brimeto.Ag.FarmModel.Extensions
         /// </summary>
         public static ProductUse GetOrCreateProductUse(this Session session, Product product)
         {
-            // The casts to BaseObject make this a reference comparison, so any == operator
-            // declared on Product or its subtypes is not used.
-            var ret = session.Products.FirstOrDefault(o => (BaseObject) o.Product == (BaseObject) product);
+            // BaseObject's == operator compares by Key, so a product with the same key matches.
+            var ret = session.Products.FirstOrDefault(o => o.Product == product);
             if (ret != null)
                 return ret;
 
