@@ -203,7 +203,7 @@ namespace Brimeto.Ag.FarmModel
 
         private ICollection<Marker> ReadMarkers(BinaryReader reader)
         {
-            return ReadArray(reader, r => _markers[reader.ReadInt32()]);
+            return ReadArray(reader, r => _markers[r.ReadInt32()]);
         }
 
         /// <summary>
